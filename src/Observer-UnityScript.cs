@@ -59,6 +59,7 @@ public FPSWalker()
 public virtual void  FixedUpdate()
 {
     if (this.grounded) {
+        this.moveDirection = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"));
         this.moveDirection = transform.TransformDirection(this.moveDirection);
         this.moveDirection *= this.speed;
         if (Input.GetButton("Jump")) {
