@@ -17,6 +17,7 @@ public bool destroyed;
 public Vector3 position;
 public List<GameObject> children = new();
 public List<Component> components = new();
+
 public T AddComponent<T>() where T : Component, new()
 {
     T component = new T { gameObject = this };
