@@ -73,7 +73,7 @@ public virtual void  FixedUpdate()
     CollisionFlags flags = controller.Move(this.moveDirection * Time.deltaTime);
     // Grounded only when this step's Move hit something below, so the object starts ungrounded and
     // must land once before it can jump.
-    this.grounded = ((int) flags & (int)CollisionFlags.Below) != 0;
+    this.grounded = (flags & CollisionFlags.Below) != 0;
 }
 
 public virtual void  Main()
